@@ -1,0 +1,3 @@
+namespace Lordaren.Elevage.Ref.StrongIds;
+
+public readonly record struct OrganismeId(int Value);
