@@ -32,7 +32,6 @@ internal sealed class GetOrganismeByIdQueryHandler(
                return Result.Failure<OrganismeResponse>(RefErrors.Organisme.NotFound(request.OrganismeId));
           }
 
-          var reponse = _mapper.Map<OrganismeResponse>(organismeToFind);
-          return reponse;
+          return _mapper.Map<OrganismeResponse>(organismeToFind);
      }
 }
